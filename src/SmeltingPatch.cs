@@ -7,7 +7,7 @@ using TaleWorlds.InputSystem;
 namespace Ctrl_Auto_Smelts
 {
     [HarmonyPatch(typeof(SmeltingVM), "SmeltSelectedItems", new[] { typeof(Hero) })]
-    public class Patch1
+    public class SmeltingPatch
     {
         private static bool repeating = false;
         private static void Postfix(SmeltingVM __instance, Hero currentCraftingHero, ref SmeltingItemVM ____currentSelectedItem, ref ICraftingCampaignBehavior ____smithingBehavior)

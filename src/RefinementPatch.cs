@@ -7,7 +7,7 @@ using TaleWorlds.InputSystem;
 namespace Ctrl_Auto_Smelts
 {
   [HarmonyPatch(typeof(RefinementVM), "ExecuteSelectedRefinement", new[] { typeof(Hero) })]
-	public class Patch2
+	public class RefinementPatch
 	{
 		private static bool repeating = false ;
 		private static void Postfix(RefinementVM __instance, Hero currentCraftingHero, ref RefinementActionItemVM ____currentSelectedAction)
