@@ -12,10 +12,8 @@ namespace Ctrl_Auto_Smelts
 
             try
             {
-                // Harmony id string is used as given; PatchAll applies every HarmonyPatch class in
-                // this assembly.
-                var harmonyInstance1 = new HarmonyLib.Harmony("Reworked_SkillsSubModulePatcher");
-                harmonyInstance1.PatchAll();
+                // PatchAll applies every HarmonyPatch class in this assembly.
+                new HarmonyLib.Harmony("Reworked_SkillsSubModulePatcher").PatchAll();
             }
             catch (System.Exception e)
             {
